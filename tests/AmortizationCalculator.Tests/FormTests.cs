@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+using static Driver;
+
+public class FormTests
+{
+    [Fact]
+    public void StartsAndShowsThePaymentOfTheTermsTyped()
+    {
+        using (WinForm.AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+
+            Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
+        }
+    }
+
+    [Fact]
+    public void HelpMenuAndToolbarShowHowToUseAndAbout()
+    {
+        using (WinForm.AmortizationForm form = Start())
+        {
+            List<string> said = Answering(() =>
+            {
+                Click(form, "howToUseToolStripMenuItem1");
+                Click(form, "helpToolStripButton");
+                Click(form, "aboutToolStripMenuItem1");
+            }, Press("OK"), Press("OK"), Press("OK"));
+
+            Assert.All(said.Take(2), text => Assert.Contains("Extra Payment", text));
+            Assert.StartsWith("How to use", said[0]);
+            Assert.Contains("Amortization Calculator", said[2]);
+        }
+    }
+}
