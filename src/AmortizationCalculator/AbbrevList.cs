@@ -65,9 +65,8 @@ namespace AmortizationCalculator
         public void Add(T item)
         {
             _list.Add(item);
-            // The index is looked up after the add, so with equal or null items already present it
-            // is the first match rather than the new last slot.
-            int index = _list.IndexOf(item);
+            // The new item is in the last slot.
+            int index = _list.Count - 1;
             this.OnAdded(index);
         }
 

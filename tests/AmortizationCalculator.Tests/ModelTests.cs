@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using AmortizationCalculator;
 using Xunit;
 
@@ -11,5 +12,18 @@ public class ModelTests
         Assert.Equal(599.55, System.Math.Round(model.PaymentAmount, 2));
         Assert.Equal(115838.19, System.Math.Round(model.TotalInterestPaid, 2));
         Assert.Equal(360, model.Count);
+    }
+
+    [Fact]
+    public void AddedCarriesTheNewSlotEvenWhenAnEqualItemIsThere()
+    {
+        AbbrevList<int> list = new AbbrevList<int>();
+        List<int> added = new List<int>();
+        list.Added += (s, e) => added.Add(e.Number);
+
+        list.Add(5);
+        list.Add(5);
+
+        Assert.Equal(new[] { 0, 1 }, added);
     }
 }
