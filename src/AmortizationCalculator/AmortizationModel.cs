@@ -266,6 +266,8 @@ namespace AmortizationCalculator
         {
             if ((int)_paymentsPerYear <= 0 || _qtyPayments <= 0)
             {
+                // No payment while the terms are invalid, so the next valid one is reported.
+                _paymentAmount = 0;
                 OnInvalidLoanData();
                 return;
             }

@@ -33,4 +33,19 @@ public class FormTests
             Assert.Contains("Amortization Calculator", said[2]);
         }
     }
+
+    [Fact]
+    public void PaymentComesBackWhenTheTermsAreValidAgain()
+    {
+        using (WinForm.AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+            Submit(form, "numberPaymentsTb", "");
+            Assert.Equal("--", Text(form, "paymentCalcLbl"));
+
+            Submit(form, "numberPaymentsTb", "360");
+
+            Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
+        }
+    }
 }
