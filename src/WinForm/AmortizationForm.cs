@@ -558,8 +558,8 @@ namespace WinForm
 			// 960 payments is 80 years of monthly payments, the same limit the years box uses.
 			if (qtyPayments > 960)
 			{
-				numberPaymentsTb.Text = "ERROR. Too large";
 				_model.QtyPayments = 0;
+				numberPaymentsTb.Text = "ERROR. Too large";
 				return;
 			}
 

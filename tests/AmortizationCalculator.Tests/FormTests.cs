@@ -48,4 +48,29 @@ public class FormTests
             Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
         }
     }
+
+    [Fact]
+    public void TooLargeTermsShowAnErrorAndBadBoxesShowDashes()
+    {
+        using (WinForm.AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+            Submit(form, "numberPaymentsTb", "961");
+            Assert.Equal("ERROR. Too large", Text(form, "numberPaymentsTb"));
+            Assert.Equal("--", Text(form, "paymentCalcLbl"));
+
+            Submit(form, "numberYearsTb", "81");
+            Assert.Equal("ERROR. Too large", Text(form, "numberYearsTb"));
+            Assert.Equal("--", Text(form, "paymentCalcLbl"));
+
+            Submit(form, "numberPaymentsTb", "360");
+            Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
+            Submit(form, "aprTb", "");
+            Assert.Equal("--", Text(form, "paymentCalcLbl"));
+
+            Submit(form, "aprTb", "6");
+            Submit(form, "principalTb", "lots");
+            Assert.Equal("--", Text(form, "totalRepaidCalcLbl"));
+        }
+    }
 }
