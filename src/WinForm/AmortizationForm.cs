@@ -530,6 +530,8 @@ namespace WinForm
 			PaymentsPeriod newValue = getPaymentFrequency();
 			if (newValue == _model.PaymentsPerYear)
 				return;
+			// The model's change rewrites the years box, so the typed years are put back after it.
+			string years = numberYearsTb.Text;
 			_model.PaymentsPerYear = newValue;
 			saveState();
 			// This keeps whatever the user typed last. For example, 5 years changed from Monthly
@@ -538,7 +540,10 @@ namespace WinForm
 			if (_userPaymentQtyInput == numberPaymentsTb)
 				numberPaymentsTb_Submitted(null, null);
 			else
+			{
+				numberYearsTb.Text = years;
 				numberYearsTb_Submitted(null, null);
+			}
 		}
 
 		private void numberPaymentsTb_Submitted(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static Driver;
 
@@ -71,6 +72,25 @@ public class FormTests
             Submit(form, "aprTb", "6");
             Submit(form, "principalTb", "lots");
             Assert.Equal("--", Text(form, "totalRepaidCalcLbl"));
+        }
+    }
+
+    [Fact]
+    public void FrequencyChangeKeepsTheBoxTypedLast()
+    {
+        using (WinForm.AmortizationForm form = Start())
+        {
+            ComboBox frequency = Get<ComboBox>(form, "paymentFrequencyCb");
+            Enter(form, "100000", "6", "");
+            Submit(form, "numberYearsTb", "5");
+            frequency.SelectedIndex = 3; // Quarterly
+            Assert.Equal("20", Text(form, "numberPaymentsTb"));
+            Assert.Equal("5", Text(form, "numberYearsTb"));
+
+            Submit(form, "numberPaymentsTb", "120");
+            frequency.SelectedIndex = 5; // Monthly
+            Assert.Equal("120", Text(form, "numberPaymentsTb"));
+            Assert.Equal("10", Text(form, "numberYearsTb"));
         }
     }
 }
