@@ -266,8 +266,10 @@ namespace AmortizationCalculator
         {
             if ((int)_paymentsPerYear <= 0 || _qtyPayments <= 0)
             {
-                // No payment while the terms are invalid, so the next valid one is reported.
+                // No payment or years while the terms are invalid, so the next valid payment is
+                // reported and the years typed next are not taken for the ones shown before.
                 _paymentAmount = 0;
+                _qtyYears = 0;
                 OnInvalidLoanData();
                 return;
             }

@@ -64,7 +64,7 @@ public class FormTests
             Assert.Equal("ERROR. Too large", Text(form, "numberYearsTb"));
             Assert.Equal("--", Text(form, "paymentCalcLbl"));
 
-            Submit(form, "numberPaymentsTb", "360");
+            Submit(form, "numberYearsTb", "30");
             Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
             Submit(form, "aprTb", "");
             Assert.Equal("--", Text(form, "paymentCalcLbl"));
