@@ -757,11 +757,10 @@ namespace WinForm
 
 		private void openToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			// If the dialog is cancelled, the file name from before is opened again.
+			// open() asks to save the current file first and makes the chosen one current.
 			openFileDialog.FileName = "";
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
-				fileName = openFileDialog.FileName;
-			open(fileName);
+				open(openFileDialog.FileName);
 		}
 
 		/// <summary>

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using AmortizationCalculator;
 using WinForm;
 using Xunit;
 
@@ -61,6 +63,22 @@ static class Driver
         Submit(form, "principalTb", principal);
         Submit(form, "aprTb", apr);
         Submit(form, "numberPaymentsTb", payments);
+    }
+
+    public static Row Row(AmortizationForm form, int index)
+    {
+        return (Row)Get<Panel>(form, "rowPanel").Controls[index];
+    }
+
+    public static AmortizationBluePrint Read(string file)
+    {
+        using (StreamReader reader = new StreamReader(file))
+            return (AmortizationBluePrint)new XmlSerializer(typeof(AmortizationBluePrint)).Deserialize(reader);
+    }
+
+    public static string TempFolder()
+    {
+        return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
     }
 
     public static void Click(Form form, string menuItem)

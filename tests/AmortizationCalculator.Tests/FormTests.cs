@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -91,6 +92,34 @@ public class FormTests
             frequency.SelectedIndex = 5; // Monthly
             Assert.Equal("120", Text(form, "numberPaymentsTb"));
             Assert.Equal("10", Text(form, "numberYearsTb"));
+        }
+    }
+
+    [Fact]
+    public void OpenAsksToSaveTheCurrentFileAndCancelChangesNothing()
+    {
+        string folder = TempFolder(), a = Path.Combine(folder, "a.azc"), loan1 = Path.Combine(folder, "loan1.azc");
+        using (WinForm.AmortizationForm form = Start())
+        {
+            Enter(form, "50000", "5", "120");
+            Answering(() => Click(form, "saveAsToolStripMenuItem1"), Choose(loan1));
+            Enter(form, "100000", "6", "360");
+            Answering(() => Click(form, "saveAsToolStripMenuItem1"), Choose(a));
+            Submit(Row(form, 4), "extraPaymentTb", "20000");
+            Assert.EndsWith("a.azc *", form.Text);
+
+            List<string> said = Answering(() => Click(form, "openToolStripMenuItem1"), Choose(loan1), Press("Yes"));
+
+            Assert.Equal("Save 'a.azc'?", said[1]);
+            Assert.Equal(20000, Read(a).ExtraPayments.Single().Payment);
+            Assert.Empty(Read(loan1).ExtraPayments);
+            Assert.Equal("$50,000.00", Text(form, "principalTb"));
+            Assert.EndsWith("loan1.azc", form.Text);
+
+            Submit(form, "principalTb", "60000");
+            Answering(() => Click(form, "openToolStripButton"), Press("Cancel"));
+            Assert.Equal("$60,000.00", Text(form, "principalTb"));
+            Assert.EndsWith("loan1.azc *", form.Text);
         }
     }
 }
