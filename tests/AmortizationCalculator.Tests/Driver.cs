@@ -20,7 +20,8 @@ static class Driver
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
     /// <summary>
-    /// A start. Fresh: a first start, with no settings.xml or savedstate.xml beside the test host.
+    /// A start of the program. Fresh: the first, with no settings.xml or savedstate.xml beside the
+    /// test host.
     /// </summary>
     public static AmortizationForm Start(bool fresh = true)
     {
@@ -28,8 +29,9 @@ static class Driver
         {
             File.Delete(AmortCalcFormSettings.SETTINGS_FILE);
             File.Delete(AmortCalcFormSettings.STATE_FILE);
-            AmortizationForm.Settings = new AmortCalcFormSettings();
         }
+        // A new process: the settings the last one kept are gone, only the files are left.
+        AmortizationForm.Settings = new AmortCalcFormSettings();
         return new AmortizationForm();
     }
 
@@ -79,6 +81,11 @@ static class Driver
     public static string TempFolder()
     {
         return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+    }
+
+    public static DragEventArgs Drop(params string[] files)
+    {
+        return new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
     }
 
     public static void Click(Form form, string menuItem)

@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using AmortizationCalculator;
+using WinForm;
 using Xunit;
 using static Driver;
 
@@ -10,7 +14,7 @@ public class FormTests
     [Fact]
     public void StartsAndShowsThePaymentOfTheTermsTyped()
     {
-        using (WinForm.AmortizationForm form = Start())
+        using (AmortizationForm form = Start())
         {
             Enter(form, "100000", "6", "360");
 
@@ -21,7 +25,7 @@ public class FormTests
     [Fact]
     public void HelpMenuAndToolbarShowHowToUseAndAbout()
     {
-        using (WinForm.AmortizationForm form = Start())
+        using (AmortizationForm form = Start())
         {
             List<string> said = Answering(() =>
             {
@@ -39,7 +43,7 @@ public class FormTests
     [Fact]
     public void PaymentComesBackWhenTheTermsAreValidAgain()
     {
-        using (WinForm.AmortizationForm form = Start())
+        using (AmortizationForm form = Start())
         {
             Enter(form, "100000", "6", "360");
             Submit(form, "numberPaymentsTb", "");
@@ -54,7 +58,7 @@ public class FormTests
     [Fact]
     public void TooLargeTermsShowAnErrorAndBadBoxesShowDashes()
     {
-        using (WinForm.AmortizationForm form = Start())
+        using (AmortizationForm form = Start())
         {
             Enter(form, "100000", "6", "360");
             Submit(form, "numberPaymentsTb", "961");
@@ -79,7 +83,7 @@ public class FormTests
     [Fact]
     public void FrequencyChangeKeepsTheBoxTypedLast()
     {
-        using (WinForm.AmortizationForm form = Start())
+        using (AmortizationForm form = Start())
         {
             ComboBox frequency = Get<ComboBox>(form, "paymentFrequencyCb");
             Enter(form, "100000", "6", "");
@@ -99,7 +103,7 @@ public class FormTests
     public void OpenAsksToSaveTheCurrentFileAndCancelChangesNothing()
     {
         string folder = TempFolder(), a = Path.Combine(folder, "a.azc"), loan1 = Path.Combine(folder, "loan1.azc");
-        using (WinForm.AmortizationForm form = Start())
+        using (AmortizationForm form = Start())
         {
             Enter(form, "50000", "5", "120");
             Answering(() => Click(form, "saveAsToolStripMenuItem1"), Choose(loan1));
@@ -120,6 +124,148 @@ public class FormTests
             Answering(() => Click(form, "openToolStripButton"), Press("Cancel"));
             Assert.Equal("$60,000.00", Text(form, "principalTb"));
             Assert.EndsWith("loan1.azc *", form.Text);
+        }
+    }
+
+    [Fact]
+    public void ExtraPaymentInARowShortensTheSchedule()
+    {
+        using (AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+
+            Submit(Row(form, 4), "extraPaymentTb", "20000");
+
+            AmortizationModel model = Get<AmortizationModel>(form, "_model");
+            Assert.Equal(224, model.Count);
+            Assert.Equal(0, model[223].PrincipalAtEndOfPeriod);
+            Assert.Equal("224", Text(form, "finalNumberPaymentsCalcLbl"));
+            Assert.Equal(224, Get<Panel>(form, "rowPanel").Controls.Count);
+        }
+    }
+
+    [Fact]
+    public void NewClearsTheTerms()
+    {
+        using (AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+
+            Click(form, "newToolStripMenuItem1");
+
+            foreach (string box in new[] { "principalTb", "aprTb", "numberPaymentsTb", "numberYearsTb" })
+                Assert.Equal("", Text(form, box));
+            Assert.Equal("--", Text(form, "paymentCalcLbl"));
+        }
+    }
+
+    [Fact]
+    public void SavedLoanOpensAgainFromTheMenuAndByDropping()
+    {
+        string folder = TempFolder(), loan = Path.Combine(folder, "loan.azc"), notes = Path.Combine(folder, "notes.txt");
+        File.WriteAllText(notes, "");
+        using (AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+            Submit(Row(form, 4), "extraPaymentTb", "20000");
+            Answering(() => Click(form, "saveToolStripButton"), Choose(loan));
+            Assert.EndsWith(" - loan.azc", form.Text);
+
+            Click(form, "newToolStripButton");
+            Answering(() => Click(form, "openToolStripMenuItem1"), Choose(loan));
+            Assert.Equal("$100,000.00", Text(form, "principalTb"));
+            Assert.Equal("$20,000.00", Row(form, 4).ExtraPaymentText);
+            Assert.Equal("224", Text(form, "finalNumberPaymentsCalcLbl"));
+
+            Click(form, "newToolStripButton");
+            Raise(form, "OnDragDrop", Drop(notes));
+            Assert.Equal("", Text(form, "principalTb"));
+            Raise(form, "OnDragDrop", Drop(notes, loan));
+            Assert.Equal("224", Text(form, "finalNumberPaymentsCalcLbl"));
+        }
+    }
+
+    [Fact]
+    public void ExportWritesTheScheduleAsSpreadsheetML()
+    {
+        string file = Path.Combine(TempFolder(), "loan.xls");
+        using (AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+
+            Answering(() => Click(form, "exportToExcelToolStripButton"), Choose(file));
+
+            XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            XElement table = XDocument.Load(file).Descendants(ss + "Table").Single();
+            List<string[]> rows = table.Elements(ss + "Row")
+                .Select(r => r.Descendants(ss + "Data").Select(d => d.Value).ToArray()).ToList();
+            AmortizationModel model = Get<AmortizationModel>(form, "_model");
+            Assert.Equal((15 + model.Count).ToString(), (string)table.Attribute(ss + "ExpandedRowCount"));
+            Assert.Equal(new[] { "Payment", "599.55" }, rows[6]);
+            Assert.Equal(new[] { "Total Interest Paid", "115838.19" }, rows[9]);
+            Assert.Equal(12 + model.Count, rows.Count);
+            for (int i = 0; i < model.Count; i++)
+            {
+                Assert.Equal((i + 1).ToString(), rows[12 + i][0]);
+                Assert.Equal(Math.Round(model[i].Interest, 2), double.Parse(rows[12 + i][2]));
+            }
+        }
+    }
+
+    [Fact]
+    public void OptionsAreKeptAndTheLastLoanReopensOnlyWhenAsked()
+    {
+        using (AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+            Answering(() => Click(form, "optionsToolStripMenuItem1"),
+                d => { All<NumericUpDown>(d).Single().Value = 20; Press("OK")(d); });
+        }
+        using (AmortizationForm form = Start(fresh: false))
+        {
+            Assert.Equal(20, AmortizationForm.Settings.MaxRowHeight);
+            Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
+            Answering(() => Click(form, "optionsToolStripMenuItem1"),
+                d => { All<CheckBox>(d).Single().Checked = false; Press("OK")(d); });
+        }
+        using (AmortizationForm form = Start(fresh: false))
+        {
+            Assert.False(AmortizationForm.Settings.DoSave);
+            Assert.Equal("", Text(form, "principalTb"));
+            Assert.Equal("--", Text(form, "paymentCalcLbl"));
+        }
+    }
+
+    [Fact]
+    public void ClickingALabelOrColumnTitleExplainsIt()
+    {
+        using (AmortizationForm form = Start())
+        {
+            ToolStripItem status = Get<ToolStripItem>(form, "explanationTsLbl");
+
+            Raise(Get<Label>(form, "principalLbl"), "OnClick", EventArgs.Empty);
+            Assert.Equal("The amount borrowed.", status.Text);
+
+            Raise(All<Label>(Get<Panel>(form, "headerPanel")).Single(l => l.Text == "Date"), "OnClick", EventArgs.Empty);
+            Assert.Equal("Payment due date.", status.Text);
+        }
+    }
+
+    [Fact]
+    public void ExitAsksToSaveAChangedFile()
+    {
+        string file = Path.Combine(TempFolder(), "loan.azc");
+        using (AmortizationForm form = Start())
+        {
+            form.Show();
+            Enter(form, "100000", "6", "360");
+            Answering(() => Click(form, "saveAsToolStripMenuItem1"), Choose(file));
+            Submit(form, "principalTb", "90000");
+
+            List<string> said = Answering(() => Click(form, "exitToolStripMenuItem1"), Press("Yes"));
+
+            Assert.Equal("Save 'loan.azc'?", said.Single());
+            Assert.Equal(90000, Read(file).Principal);
         }
     }
 }
