@@ -268,7 +268,7 @@ namespace AmortizationCalculator
             {
                 // No payment or years while the terms are invalid, so the next valid payment is
                 // reported and the years typed next are not taken for the ones shown before.
-                _paymentAmount = 0;
+                _paymentAmount = double.NaN;
                 _qtyYears = 0;
                 OnInvalidLoanData();
                 return;
