@@ -489,6 +489,10 @@ namespace AmortizationCalculator
             _paymentsPerYear = (PaymentsPeriod)bluePrint.PaymentsPerYear;
             _qtyPayments = bluePrint.QtyPayments;
             _startDate = bluePrint.StartDate;
+            // The rows of the loan before go, so that their extra payments are not carried into
+            // this one.
+            while (_payments.Count > 0)
+                _payments.RemoveAt(_payments.Count - 1);
             calculate();
 
             foreach (ExtraPaymentItem item in bluePrint.ExtraPayments)

@@ -118,6 +118,8 @@ public class FormTests
             Assert.Equal(20000, Read(a).ExtraPayments.Single().Payment);
             Assert.Empty(Read(loan1).ExtraPayments);
             Assert.Equal("$50,000.00", Text(form, "principalTb"));
+            Assert.Equal("120", Text(form, "finalNumberPaymentsCalcLbl"));
+            Assert.Equal(120, Get<Panel>(form, "rowPanel").Controls.Count);
             Assert.EndsWith("loan1.azc", form.Text);
 
             Submit(form, "principalTb", "60000");
