@@ -520,7 +520,12 @@ namespace AmortizationCalculator
 
         private void _payments_Removed(object sender, IntEventArgs e)
         {
-            this.removedEventCache.Add(e.Number);
+            // Rebuilds of invalid terms are reported with the next valid one, so a row may go
+            // before it is reported: it is not reported modified then, nor at all if it was added
+            // since the last report.
+            this.modifiedEventCache.RemoveAll(number => number == e.Number);
+            if (!this.addedEventCache.Remove(e.Number))
+                this.removedEventCache.Add(e.Number);
         }
 
         private void _payments_Modified(object sender, IntEventArgs e)

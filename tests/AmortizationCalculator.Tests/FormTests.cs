@@ -147,6 +147,26 @@ public class FormTests
     }
 
     [Fact]
+    public void RowsFollowTheTermsAfterInvalidOnesChangedTheirCount()
+    {
+        using (AmortizationForm form = Start())
+        {
+            Enter(form, "100000", "6", "360");
+            Submit(form, "aprTb", "-5"); // rows are rebuilt, but the totals are invalid
+            Submit(form, "numberPaymentsTb", "12");
+            Submit(form, "aprTb", "6");
+            Assert.Equal(12, Get<Panel>(form, "rowPanel").Controls.Count);
+
+            Submit(form, "aprTb", "-5");
+            Submit(form, "numberPaymentsTb", "360");
+            Submit(form, "numberPaymentsTb", "24");
+            Submit(form, "aprTb", "6");
+            Assert.Equal(24, Get<Panel>(form, "rowPanel").Controls.Count);
+            Assert.Equal("24", Text(form, "finalNumberPaymentsCalcLbl"));
+        }
+    }
+
+    [Fact]
     public void NewClearsTheTerms()
     {
         using (AmortizationForm form = Start())
