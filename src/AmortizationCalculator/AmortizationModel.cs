@@ -427,9 +427,9 @@ namespace AmortizationCalculator
             if (_payments.Count < paymentNumber)
                 _payments.Add(null);
 
-            // payment date is start date for first then add months between
-            DateTime paymentDate =  lastPayment.PaymentDate;
-            DateTime nextPaymentDate = paymentDate.AddMonths(_monthsBetweenPayments);
+            // payment date is start date for first then add months between, counted from the start
+            // date so that a day clamped in a short month does not carry into the later dates
+            DateTime nextPaymentDate = _startDate.AddMonths(_monthsBetweenPayments * index);
 
             double principalAtBeginningOfPeriod = lastPayment.PrincipalAtEndOfPeriod;
 

@@ -14,6 +14,10 @@ public class ModelTests
         Assert.Equal(599.55, Math.Round(model.PaymentAmount, 2));
         Assert.Equal(115838.19, Math.Round(model.TotalInterestPaid, 2));
         Assert.Equal(360, model.Count);
+
+        // A day missing from a short month does not move the later dates.
+        model.StartDate = new DateTime(2026, 3, 31);
+        Assert.Equal(new[] { 31, 30, 31 }, Enumerable.Range(0, 3).Select(i => model[i].PaymentDate.Day));
     }
 
     [Fact]
