@@ -125,6 +125,8 @@ namespace AmortizationCalculator
             }
             catch
             {
+                // The caller is told that the export failed; the file is still closed below.
+                throw;
             }
             finally
             {

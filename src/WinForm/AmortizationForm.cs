@@ -949,7 +949,8 @@ namespace WinForm
 		private void export(string fileName)
 		{
 			ExcelSpreadsheetGenerator excel = new ExcelSpreadsheetGenerator(_model);
-			excel.CreateFile(fileName);
+			try { excel.CreateFile(fileName); }
+			catch (Exception ex) { MessageBox.Show(ex.Message, "Export failed"); }
 		}
 
 		private void AmortizationForm_FormClosing(object sender, FormClosingEventArgs e) { savePrompt(); }

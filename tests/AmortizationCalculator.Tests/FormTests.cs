@@ -231,6 +231,10 @@ public class FormTests
                 Assert.Equal((i + 1).ToString(), rows[12 + i][0]);
                 Assert.Equal(Math.Round(model[i].Interest, 2), double.Parse(rows[12 + i][2]));
             }
+
+            string missing = Path.Combine(Path.GetDirectoryName(file), "missing", "loan.xls");
+            List<string> said = Answering(() => Click(form, "exportToExcelToolStripButton"), Choose(missing), Press("OK"));
+            Assert.Contains(missing, said[1]);
         }
     }
 
