@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 using System.IO;
@@ -86,7 +87,7 @@ namespace AmortizationCalculator
                 // The ss:Index values 5, 9 and 15 leave blank rows between groups, so the fixed
                 // rows total 15, not 12.
                 addRow(0, createCell(null, "String", "Principal"), createCell(StyleCurrency, "Number", formatCurrency(_model.Principal)));                
-                addRow(0, createCell(null, "String", "APR"), createCell(null, "Number", _model.Apr.ToString()));
+                addRow(0, createCell(null, "String", "APR"), createCell(null, "Number", _model.Apr.ToString(CultureInfo.InvariantCulture)));
                 addRow(0, createCell(null, "String", "Start Date"), createCell(null, "String", _model.StartDate.ToLongDateString()));
                 addRow(5, createCell(null, "String", "Payment Frequency"), createCell(null, "String", _model.PaymentsPerYear.ToString()));
                 addRow(0, createCell(null, "String", "Number of Payments"), createCell(null, "Number", _model.QtyPayments.ToString()));
@@ -112,7 +113,7 @@ namespace AmortizationCalculator
                     // DateTime cells need ISO form; time is forced to midnight so the Short Date
                     // style shows only the day.
                     addRow(0, createCell(null, "Number", payment.PaymentNumber.ToString()),
-                        createCell(StyleDate, "DateTime", string.Format("{0:yyyy-MM-ddT00:00:00.000}", payment.PaymentDate)),
+                        createCell(StyleDate, "DateTime", string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-ddT00:00:00.000}", payment.PaymentDate)),
                         createCell(StyleCurrency, "Number", formatCurrency(payment.Interest)),
                         createCell(StyleCurrency, "Number", formatCurrency(payment.Principal)),
                         createCell(StyleCurrency, "Number", formatCurrency(payment.ExtraPayment)),
@@ -165,15 +166,13 @@ namespace AmortizationCalculator
         }
 
         /// <summary>
-        /// Rounds to two decimals and strips trailing zeros: 12.50 gives "12.5", 12.00 gives "12".
-        /// Zero gives "0" only because "0.00" trims to "" then stays empty; the cell then holds no
-        /// number.
+        /// Rounds to two decimals and strips trailing zeros: 12.50 gives "12.5", 12.00 gives "12",
+        /// and zero gives "0".
         /// </summary>
         private string formatCurrency(double currency)
         {
-            // Uses the current culture, so a comma decimal separator would be written into a
-            // Number cell.
-            return string.Format("{0:0.00}", currency).TrimEnd('0').TrimEnd('.');
+            // Number cells take a point as the decimal separator in every culture.
+            return string.Format(CultureInfo.InvariantCulture, "{0:0.00}", currency).TrimEnd('0').TrimEnd('.');
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -122,6 +123,17 @@ static class Driver
         finally { timer.Dispose(); }
         Assert.Equal(answers.Length, said.Count);
         return said;
+    }
+
+    /// <summary>
+    /// Runs an action as a user whose culture is the one named.
+    /// </summary>
+    public static void InCulture(string name, Action action)
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo(name);
+        try { action(); }
+        finally { CultureInfo.CurrentCulture = culture; }
     }
 
     public static Action<Form> Press(string button)

@@ -215,7 +215,8 @@ public class FormTests
         {
             Enter(form, "100000", "6", "360");
 
-            Answering(() => Click(form, "exportToExcelToolStripButton"), Choose(file));
+            // Number cells hold a decimal point under a culture with a decimal comma as well.
+            InCulture("de-DE", () => Answering(() => Click(form, "exportToExcelToolStripButton"), Choose(file)));
 
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             XElement table = XDocument.Load(file).Descendants(ss + "Table").Single();
