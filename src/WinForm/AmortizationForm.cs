@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
@@ -590,7 +591,7 @@ namespace WinForm
 		string qtyYearsFormatted()
 		{
 			return String.Format("{0:0.00}", _model.QtyYears)
-				.TrimEnd('0').TrimEnd('.');
+				.TrimEnd('0').TrimEnd(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray());
 		}
 
 		private void numberYearsTb_Submitted(object sender, EventArgs e)
@@ -639,7 +640,7 @@ namespace WinForm
 
 		/// <summary>
 		/// Blank, null or unparsable text counts as 0. A leading or trailing "$" is removed, and
-		/// anything else is parsed with the current culture.
+		/// anything else is parsed as an amount of the current culture, with its currency symbol.
 		/// </summary>
 		private double parseCurrency(string currency)
 		{
@@ -651,7 +652,7 @@ namespace WinForm
 				return 0;
 
 			double val;
-			bool isNumberFormat = Double.TryParse(currency, out val);
+			bool isNumberFormat = Double.TryParse(currency, NumberStyles.Currency, null, out val);
 			if (!isNumberFormat)
 				return 0;
 

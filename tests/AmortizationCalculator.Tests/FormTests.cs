@@ -20,6 +20,19 @@ public class FormTests
 
             Assert.Equal("$599.55", Text(form, "paymentCalcLbl"));
         }
+
+        // Amounts shown with a decimal comma and the currency sign after them read back the same.
+        InCulture("de-DE", () =>
+        {
+            using (AmortizationForm form = Start())
+            {
+                Enter(form, "100000", "6", "360");
+                Submit(form, "principalTb", Text(form, "principalTb"));
+
+                Assert.Equal(599.55, Math.Round(Get<AmortizationModel>(form, "_model").PaymentAmount, 2));
+                Assert.Equal("30", Text(form, "numberYearsTb"));
+            }
+        });
     }
 
     [Fact]
