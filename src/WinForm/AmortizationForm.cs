@@ -24,7 +24,7 @@ namespace WinForm
 		private EntryTextBox principalTb;
 		private System.Windows.Forms.Label aprLbl;
 		private EntryTextBox aprTb;
-		private System.Windows.Forms.Label startDataLbl;
+		private System.Windows.Forms.Label startDateLbl;
 		private System.Windows.Forms.DateTimePicker startDateDtp;
 		private System.Windows.Forms.Label paymentFrequencyLbl;
 		private System.Windows.Forms.ComboBox paymentFrequencyCb;
@@ -464,10 +464,10 @@ namespace WinForm
 				int minSize = Math.Max(desiredHeight-height, 0); // desiredHeight - height = how many more
 				// Growth is capped at Settings.MaxRowHeight rows above the row-less height, and at
 				// the bottom of the primary screen. The form is never made smaller here.
-				int somethingElse = Settings.MaxRowHeight*26 + formHeightWithoutRows;
+				int heightWithMaxRows = Settings.MaxRowHeight*26 + formHeightWithoutRows;
 				int screenHeight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 				System.Drawing.Point loc = Location;
-				int maxSize = Math.Min(screenHeight - loc.Y, somethingElse);
+				int maxSize = Math.Min(screenHeight - loc.Y, heightWithMaxRows);
 				targetHeight = Math.Min(Math.Max(maxSize, Height)/*minimum size*/, minSize + Height) - Height;
 			}
 			// This animates the resize. vel moves one fifth of the remaining distance toward the
@@ -476,13 +476,13 @@ namespace WinForm
 			float vel = 0;
 			float i0 = verticalDir*0.4f;
 
-			int lastI = Height;
+			int startHeight = Height;
 			while(Math.Abs(i0+vel) < verticalDir*targetHeight)
 			{
 				vel -= (vel - targetHeight) / 5f;
-				Size = new System.Drawing.Size(Width, (int)(lastI+vel));
+				Size = new System.Drawing.Size(Width, (int)(startHeight+vel));
 			}
-			Size = new System.Drawing.Size(Width, lastI+targetHeight);
+			Size = new System.Drawing.Size(Width, startHeight+targetHeight);
 		}
 
 		#endregion
@@ -678,7 +678,7 @@ namespace WinForm
 			explanationTsLbl.Text = "Annual Percentage Rate. The rate at which interest is calculated annually.";
 		}
 
-		private void startDataLbl_Click(object sender, EventArgs e)
+		private void startDateLbl_Click(object sender, EventArgs e)
 		{
 			explanationTsLbl.Text = "The date of the first payment.";
 		}
@@ -883,18 +883,18 @@ namespace WinForm
 
 			TextReader reader = null;
 			XmlSerializer serializer;
-			AmortizationBluePrint spreadsheet;
+			AmortizationBluePrint bluePrint;
 			try
 			{
 				serializer = new XmlSerializer(typeof(AmortizationBluePrint));
 				reader = new StreamReader(file);
-				spreadsheet = (AmortizationBluePrint)serializer.Deserialize(reader);
+				bluePrint = (AmortizationBluePrint)serializer.Deserialize(reader);
 			}
 			catch { return; }
 			finally
 			{ if (reader != null)reader.Close(); }
 
-			_model.SetBluePrint(spreadsheet);
+			_model.SetBluePrint(bluePrint);
 
 			if (file != AmortCalcFormSettings.STATE_FILE)
 			{
@@ -1017,7 +1017,7 @@ namespace WinForm
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WinForm.AmortizationForm));
 			this.principalLbl = new System.Windows.Forms.Label();
 			this.aprLbl = new System.Windows.Forms.Label();
-			this.startDataLbl = new System.Windows.Forms.Label();
+			this.startDateLbl = new System.Windows.Forms.Label();
 			this.startDateDtp = new System.Windows.Forms.DateTimePicker();
 			this.paymentFrequencyLbl = new System.Windows.Forms.Label();
 			this.paymentFrequencyCb = new System.Windows.Forms.ComboBox();
@@ -1099,15 +1099,15 @@ namespace WinForm
 			this.aprLbl.Text = "APR";
 			this.aprLbl.Click += new System.EventHandler(this.aprLbl_Click);
 			// 
-			// startDataLbl
+			// startDateLbl
 			// 
-			this.startDataLbl.AutoSize = true;
-			this.startDataLbl.Location = new System.Drawing.Point(6, 75);
-			this.startDataLbl.Name = "startDataLbl";
-			this.startDataLbl.Size = new System.Drawing.Size(55, 13);
-			this.startDataLbl.TabIndex = 4;
-			this.startDataLbl.Text = "Start Date";
-			this.startDataLbl.Click += new System.EventHandler(this.startDataLbl_Click);
+			this.startDateLbl.AutoSize = true;
+			this.startDateLbl.Location = new System.Drawing.Point(6, 75);
+			this.startDateLbl.Name = "startDateLbl";
+			this.startDateLbl.Size = new System.Drawing.Size(55, 13);
+			this.startDateLbl.TabIndex = 4;
+			this.startDateLbl.Text = "Start Date";
+			this.startDateLbl.Click += new System.EventHandler(this.startDateLbl_Click);
 			// 
 			// startDateDtp
 			// 
@@ -1170,7 +1170,7 @@ namespace WinForm
 			this.loanTermsGb.Controls.Add(this.numberPaymentsLbl);
 			this.loanTermsGb.Controls.Add(this.aprTb);
 			this.loanTermsGb.Controls.Add(this.paymentFrequencyCb);
-			this.loanTermsGb.Controls.Add(this.startDataLbl);
+			this.loanTermsGb.Controls.Add(this.startDateLbl);
 			this.loanTermsGb.Controls.Add(this.paymentFrequencyLbl);
 			this.loanTermsGb.Location = new System.Drawing.Point(12, 12);
 			this.loanTermsGb.Name = "loanTermsGb";
