@@ -123,12 +123,11 @@ namespace AmortizationCalculator
         }
 
         /// <summary>
-        /// The cast keeps the typed enumerator of the inner list, so enumeration walks the items in
-        /// index order.
+        /// Enumeration walks the items in index order.
         /// </summary>
         public IEnumerator<T> GetEnumerator()
         {
-            return this._list.GetEnumerator() as IEnumerator<T>;
+            return this._list.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator()

@@ -351,7 +351,7 @@ namespace WinForm
 				// is zero or negative once the panel has scrolled, so adding it keeps a row added
 				// later aligned with the rows already shown. For example, row 5 with the panel
 				// scrolled by 40 px goes at y = 130 - 40 = 90.
-				newRow.Location = new System.Drawing.Point(0, i*26+rowPanel.AutoScrollPosition.Y);
+				newRow.Location = new System.Drawing.Point(0, i*Row.RowHeight+rowPanel.AutoScrollPosition.Y);
 				// The row is hidden while it is added to the panel and shown again afterwards.
 				newRow.Visible = false;
 				rowPanel.Controls.Add(newRow);
@@ -442,8 +442,7 @@ namespace WinForm
 				return;
 			// height is how much taller the form currently is than it was with no rows.
 			int height = Height-formHeightWithoutRows;
-			int addedHeight = rowPanel.Controls.Count * 26;
-			int desiredHeight = _model.Count * 26;
+			int desiredHeight = _model.Count * Row.RowHeight;
 
 			int verticalDir;
 			int targetHeight;
@@ -464,7 +463,7 @@ namespace WinForm
 				int minSize = Math.Max(desiredHeight-height, 0); // desiredHeight - height = how many more
 				// Growth is capped at Settings.MaxRowHeight rows above the row-less height, and at
 				// the bottom of the primary screen. The form is never made smaller here.
-				int heightWithMaxRows = Settings.MaxRowHeight*26 + formHeightWithoutRows;
+				int heightWithMaxRows = Settings.MaxRowHeight*Row.RowHeight + formHeightWithoutRows;
 				int screenHeight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 				System.Drawing.Point loc = Location;
 				int maxSize = Math.Min(screenHeight - loc.Y, heightWithMaxRows);
@@ -791,8 +790,7 @@ namespace WinForm
 			// The export dialog suggests the loan file's name without its extension. It is empty
 			// for an untitled loan.
 			excelSaveFileDialog.FileName
-				= fileName == null ? "" : excelSaveFileDialog.FileName =
-				  Path.GetFileNameWithoutExtension(fileName);
+				= fileName == null ? "" : Path.GetFileNameWithoutExtension(fileName);
 
 			if (excelSaveFileDialog.ShowDialog() == DialogResult.OK)
 				export(excelSaveFileDialog.FileName);
