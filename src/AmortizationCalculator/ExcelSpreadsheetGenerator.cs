@@ -124,11 +124,6 @@ namespace AmortizationCalculator
 
                 _writer.WriteLine(FOOTER);
             }
-            catch
-            {
-                // The caller is told that the export failed; the file is still closed below.
-                throw;
-            }
             finally
             {
                 // Closing the writer also closes the stream; the second Close on the stream has no
